@@ -1,0 +1,29 @@
+namespace CardSetup.UI
+{
+    using System;
+
+    //////////////////////////////////////////////////////////////////////
+
+    public class PageEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Shared all-false instance: it enables Next only. Setting a property on it would change
+        /// every later use.
+        /// </summary>
+        public static readonly PageEventArgs Default = new PageEventArgs();
+
+        //////////////////////////////////////////////////////////////////////
+
+        public bool DoNext { get; set; }
+
+        //////////////////////////////////////////////////////////////////////
+
+        public bool IsLastPage { get; set; }
+
+        //////////////////////////////////////////////////////////////////////
+
+        public bool IsDumpAvailable { get; set; }
+
+        //////////////////////////////////////////////////////////////////////
+    }
+}
