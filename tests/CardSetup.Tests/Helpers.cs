@@ -1,0 +1,126 @@
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CardSetup.Tests
+{
+	using System;
+	using System.Diagnostics;
+	using System.IO;
+	using System.Linq;
+	using System.Threading;
+	using System.Windows.Forms;
+	using UI;
+	using Xunit;
+
+	//////////////////////////////////////////////////////////////////////
+
+	/// <summary>
+	/// A card made by stubs/card for one test, ejected when the test ends.
+	/// </summary>
+	internal sealed class Card : IDisposable
+	{
+		public const string Root = "/tmp/cardsetup-test-card";
+
+		private static readonly string Stubs = Path.GetFullPath(
+			Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+
+		public Card(string size, bool locked = false)
+		{
+			Run("card", Root, size, locked ? "locked" : string.Empty);
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		public void TakePhoto(string model, string revision)
+		{
+			Run("camera", Root, model, revision);
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		public string ReadBootSector()
+		{
+			// The device, not the image file, so that what is still in its cache is read.
+			string device = File.ReadAllLines("/proc/mounts")
+				.Select(line => line.Split(' ')).First(fields => fields[1] == Root)[0];
+			var sector = new byte[512];
+			using (var volume = File.OpenRead(device))
+				volume.Read(sector, 0, sector.Length);
+			return new string(sector.Select(b => (char)b).ToArray());
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		public void Dispose()
+		{
+			Run("card", Root, "eject");
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		private static void Run(string stub, params string[] args)
+		{
+			var process = Process.Start(new ProcessStartInfo(
+				Path.Combine(Stubs, stub), string.Join(" ", args.Select(a => "\"" + a + "\"")))
+				{
+					UseShellExecute = false,
+				});
+			process.WaitForExit();
+			Assert.Equal(0, process.ExitCode);
+		}
+	}
+
+	//////////////////////////////////////////////////////////////////////
+
+	/// <summary>
+	/// Drives the main window as a user does.
+	/// </summary>
+	internal static class Wizard
+	{
+		public static MasterForm Start()
+		{
+			// BackgroundWorker reports back through this context, as under Application.Run.
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			var form = new MasterForm();
+			ApplicationController.Initialize(form);
+			form.Show();
+			return form;
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		public static Control Find(this Control parent, string name)
+		{
+			return parent.Controls.Find(name, true).Single();
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		public static Control Page(this Form form)
+		{
+			return form.Find("pnlPage").Controls[0];
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		public static void Press(this Form form, string button, int times = 1)
+		{
+			for (int i = 0; i < times; i++)
+				((Button)form.Find(button)).PerformClick();
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		public static void WaitFor<TPage>(this Form form)
+		{
+			// The card is prepared on a worker thread; its end comes as a posted message.
+			var deadline = DateTime.Now.AddMinutes(1);
+			while (!(form.Page() is TPage) && DateTime.Now < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+
+			Assert.IsType<TPage>(form.Page());
+		}
+	}
+}
