@@ -54,7 +54,8 @@ namespace CardSetup.UI
 			}
 			catch(Exception ex)
 			{
-				// Done is not raised, so Next stays disabled.
+				// IsLastPage disables Next, which an earlier drive's analysis may have enabled.
+				this.OnDone(new PageEventArgs { IsLastPage = true });
 				MessageBox.Show(ex.Message,  Resources.CardAnalizationErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
@@ -82,7 +83,8 @@ namespace CardSetup.UI
 			{
 				if(!Formatter.Current.IsCardWriteable)
 				{
-					// No Done for an unwritable card, so Next stays disabled.
+					// Next is disabled for an unwritable card, as for a failed analysis.
+					this.OnDone(new PageEventArgs { IsLastPage = true });
 					return;
 				}
 			}

@@ -4,6 +4,7 @@ namespace CardSetup.UI
 	using System.ComponentModel;
 	using System.Collections.Generic;
 	using System.Linq;
+	using System.Windows.Forms;
 	using Ionic.Zip;
 	using NLog;
 
@@ -80,6 +81,14 @@ namespace CardSetup.UI
 			this.worker.Dispose();
 
 			this.ShowProgress(false);
+
+			if (e.Error != null)
+			{
+				// The later steps did not run: no Done, so the wizard stays here with Next disabled.
+				MessageBox.Show(e.Error.Message, Properties.Resources.ApplyChangesPage_ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+
 			// DoNext makes the controller move to the next page as soon as the work finishes.
 			this.OnDone(new PageEventArgs { DoNext = true });
 		}
@@ -128,9 +137,14 @@ namespace CardSetup.UI
 			// against this slice.
 			Formatter.Current.ExtractProgress += extractProgress;
 
-			action();
-
-			Formatter.Current.ExtractProgress -= extractProgress;
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Formatter.Current.ExtractProgress -= extractProgress;
+			}
 		}
 
 		//////////////////////////////////////////////////////////////////////

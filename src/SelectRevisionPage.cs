@@ -27,8 +27,9 @@ namespace CardSetup.UI
 
 		private void ReadFirmwares()
 		{
-			// Cleared on each show so revisits don't duplicate the buttons.
-			this.pnlFirmwares.Controls.Clear();
+			// Disposed on each show so revisits neither duplicate the buttons nor keep their handles.
+			while (this.pnlFirmwares.Controls.Count > 0)
+				this.pnlFirmwares.Controls[0].Dispose();
 
 			foreach (var firmware in Formatter.Current.Firmwares)
 			{

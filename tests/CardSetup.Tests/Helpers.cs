@@ -23,16 +23,19 @@ namespace CardSetup.Tests
 		private static readonly string Stubs = Path.GetFullPath(
 			Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
 
-		public Card(string size, bool locked = false)
+		private readonly string root;
+
+		public Card(string size, bool locked = false, string root = Root)
 		{
-			Run("card", Root, size, locked ? "locked" : string.Empty);
+			this.root = root;
+			Run("card", root, size, locked ? "locked" : string.Empty);
 		}
 
 		//////////////////////////////////////////////////////////////////////
 
 		public void TakePhoto(string model, string revision)
 		{
-			Run("camera", Root, model, revision);
+			Run("camera", this.root, model, revision);
 		}
 
 		//////////////////////////////////////////////////////////////////////
@@ -41,7 +44,7 @@ namespace CardSetup.Tests
 		{
 			// The device, not the image file, so that what is still in its cache is read.
 			string device = File.ReadAllLines("/proc/mounts")
-				.Select(line => line.Split(' ')).First(fields => fields[1] == Root)[0];
+				.Select(line => line.Split(' ')).First(fields => fields[1] == this.root)[0];
 			var sector = new byte[512];
 			using (var volume = File.OpenRead(device))
 				volume.Read(sector, 0, sector.Length);
@@ -52,7 +55,7 @@ namespace CardSetup.Tests
 
 		public void Dispose()
 		{
-			Run("card", Root, "eject");
+			Run("card", this.root, "eject");
 		}
 
 		//////////////////////////////////////////////////////////////////////
@@ -121,6 +124,37 @@ namespace CardSetup.Tests
 			}
 
 			Assert.IsType<TPage>(form.Page());
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		/// <summary>
+		/// Waits for a message box over the wizard and closes it, as its OK does, and returns its
+		/// caption, or null if none came.
+		/// </summary>
+		public static string CloseMessageBox(this Form form)
+		{
+			string caption = null;
+			// The box runs its own loop, in which this timer still ticks.
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+				{
+					var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is MasterForm));
+					if (box == null)
+						return;
+					caption = box.Text;
+					box.Close();
+				};
+			timer.Start();
+			var deadline = DateTime.Now.AddMinutes(1);
+			while (caption == null && DateTime.Now < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+
+			timer.Dispose();
+			return caption;
 		}
 	}
 }

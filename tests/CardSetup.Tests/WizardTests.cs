@@ -105,27 +105,46 @@ namespace CardSetup.Tests
 		//////////////////////////////////////////////////////////////////////
 
 		/// <summary>
-		/// A card that can't take CHDK ends the wizard with Dump offered; one that can't be
-		/// written raises no Done, so Next stays disabled.
+		/// Chosen after a card that can be prepared, a card that can't take CHDK ends the wizard
+		/// with Dump offered, and one that can't be written disables Next.
 		/// </summary>
 		[Theory]
 		[InlineData("64M", false, "1.00A", true)]
 		[InlineData("5G", false, "1.01B", true)]
-		[InlineData("64M", true, null, null)]
-		public void AnalysisStopsOnCardThatCannotTakeChdk(string size, bool locked, string revision, bool? lastPageWithDump)
+		[InlineData("64M", true, null, false)]
+		public void AnalysisStopsOnCardThatCannotTakeChdk(string size, bool locked, string revision, bool dumpOffered)
 		{
-			using (var card = new Card(size, locked))
+			using (var good = new Card("64M"))
+			using (var card = new Card(size, locked, Card.Root + "2"))
 			{
+				good.TakePhoto(A590, "1.01B");
 				if (revision != null)
 					card.TakePhoto(A590, revision);
 
-				var page = new AnalyzeCardPage();
-				PageEventArgs done = null;
-				page.Done += (sender, e) => done = e;
-				page.OnShown();
+				var form = Wizard.Start();
+				form.Press("btnNext", 2);
+				Assert.True(form.Find("btnNext").Enabled);
 
-				Assert.Equal(lastPageWithDump, done == null ? (bool?)null : done.IsLastPage && done.IsDumpAvailable);
+				var drives = (ComboBox)form.Find("cbDrives");
+				drives.SelectedIndex = drives.FindStringExact(Card.Root + "2");
+				Assert.False(form.Find("btnNext").Enabled);
+				Assert.Equal(dumpOffered, form.Find("btnDump").Visible);
 			}
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		[Fact]
+		public void PreparationStopsWhenCardIsTakenOut()
+		{
+			var form = Wizard.Start();
+			using (new Card("64M"))
+				form.Press("btnDump");
+
+			form.Press("btnNext");
+			Assert.Equal(Resources.ApplyChangesPage_ErrorCaption, form.CloseMessageBox());
+			Assert.IsType<UI.Dumper.DumperApplyChangesPage>(form.Page());
+			Assert.False(form.Find("btnNext").Enabled);
 		}
 
 		//////////////////////////////////////////////////////////////////////
