@@ -116,13 +116,7 @@ namespace CardSetup.Tests
 		public static void WaitFor<TPage>(this Form form)
 		{
 			// The card is prepared on a worker thread; its end comes as a posted message.
-			var deadline = DateTime.Now.AddMinutes(1);
-			while (!(form.Page() is TPage) && DateTime.Now < deadline)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-
+			WaitUntil(() => form.Page() is TPage);
 			Assert.IsType<TPage>(form.Page());
 		}
 
@@ -146,15 +140,22 @@ namespace CardSetup.Tests
 					box.Close();
 				};
 			timer.Start();
+			WaitUntil(() => caption != null);
+			timer.Dispose();
+			return caption;
+		}
+
+		//////////////////////////////////////////////////////////////////////
+
+		private static void WaitUntil(Func<bool> done)
+		{
+			// Handles the posted messages while it waits, for at most a minute.
 			var deadline = DateTime.Now.AddMinutes(1);
-			while (caption == null && DateTime.Now < deadline)
+			while (!done() && DateTime.Now < deadline)
 			{
 				Application.DoEvents();
 				Thread.Sleep(20);
 			}
-
-			timer.Dispose();
-			return caption;
 		}
 	}
 }
