@@ -152,10 +152,10 @@ namespace CardSetup.UI
 			// Back is allowed only on main-wizard pages after First. It is blocked on ApplyChanges
 			// and WritingDone and on every dumper page (value DumperWelcome or above).
 			this.masterForm.EnableBackButton(
-				(int)page > (int)Page.First
+				page > Page.First
 				&& page != Page.ApplyChanges
 				&& page != Page.WritingDone
-				&& (int)page < (int)Page.DumperWelcome);
+				&& page < Page.DumperWelcome);
 
 			// Next stays disabled until the page raises Done.
 			this.masterForm.EnableNextButton(false);
@@ -179,7 +179,7 @@ namespace CardSetup.UI
 			// Unknown means "the following enum value", e.g. AnalyzeCard (3) leads to
 			// SelectRevision (4).
 			Page page = (nextPage == Page.Unknown)
-				? (Page)((int)this.currentPage + 1)
+				? this.currentPage + 1
 				: nextPage;
 
 			this.LoadPage(page);
